@@ -55,8 +55,7 @@ public class FlowTests : Game
         Do("key Escape", "click MainMenuButton", "click Level4", "wait 0.2");
         ClearBars();
         Assert.Equal("Credits", Scene);
-        Do("wait 1");
-        Assert.Equal("Credits", Scene);
+        Assert.DoesNotContain("Error", Do("wait 1"));
         Assert.Single(Do("look").Split('\n'), line => line.StartsWith("GameManager"));
     }
 

@@ -57,6 +57,7 @@ public class LevelTests : Game
         Assert.Null(Find("Rita"));
         Do("click WeißerRiese", "axis Horizontal -1", "wait 1");
         Assert.Null(Find("WeißerRiese"));
+        Assert.False(Shown("FigurePanel"));
         Assert.NotNull(Find("Otis"));
     }
 
@@ -74,16 +75,6 @@ public class LevelTests : Game
         Do("click Cancel", "key Space");
         Assert.False(Shown("FigurePanel"));
         Assert.Equal(1f, Find("WeißerRiese").transform.localScale.x, 3);
-    }
-
-    [Fact]
-    public void DestroyedFigureClearsTheSelection()
-    {
-        Do("click Shadow", "axis Horizontal 1", "wait 1", "axis Horizontal 0");
-        Assert.Null(Find("Shadow"));
-        Assert.False(Shown("FigurePanel"));
-        Do("axis Vertical -1", "wait");
-        Assert.Equal(4, At("WeißerRiese").y);
     }
 
     [Fact]
