@@ -25,7 +25,7 @@ public class BarMove : Toxicity
     }
     public void Buche()
     {
-        if (Toxicity.Zelda == 1)
+        if (Toxicity.Zelda == 1 && WeißerRiese != null)
         
         {
             // Each axis at full moveForce, so a diagonal moves faster by about 1.41 than a
@@ -33,7 +33,7 @@ public class BarMove : Toxicity
             WeißerRiese.transform.position += new Vector3(0f, movementY, 0f) * Time.deltaTime * moveForce;
             WeißerRiese.transform.position += new Vector3(movementX, 0f, 0f) * Time.deltaTime * moveForce;
         }
-        else if (Toxicity.Zelda == 2)
+        else if (Toxicity.Zelda == 2 && Shadow != null)
         {
             Shadow.transform.position += new Vector3(0f, movementY, 0f) * Time.deltaTime * moveForce;
             Shadow.transform.position += new Vector3(movementX, 0f, 0f) * Time.deltaTime * moveForce;

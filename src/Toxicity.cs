@@ -30,10 +30,10 @@ public class Toxicity : MonoBehaviour, IPointerClickHandler
     Rigidbody2D WRB;
     Rigidbody2D SRB;
     /// <summary>
-    /// Leer holds this frame's space press. LeerW and LeerS stay true while a shrink of that figure
-    /// is waiting to be undone, so a second press cannot shrink it again.
+    /// Leer holds this frame's space press. LeerW and LeerS, shared by every instance, stay true
+    /// while a shrink of that figure is waiting to be undone, so a press shrinks it only once.
     /// </summary>
-    bool Leer; bool LeerW; bool LeerS;
+    bool Leer; static bool LeerW; static bool LeerS;
     bool Warten;
     [HideInInspector] public bool Ignoriert;
     // Start is called before the first frame update
@@ -126,6 +126,7 @@ public class Toxicity : MonoBehaviour, IPointerClickHandler
     }
     private void OnDestroy()
     {
+        LeerW = LeerS = false;
         if (Trevor_Philips_Industries != null)
         {
             print("Tuberkulose");
@@ -138,7 +139,7 @@ public class Toxicity : MonoBehaviour, IPointerClickHandler
     {
         // Example: a scale of (1, 1, 1) becomes (0.9, 0.9, 1), because the vector's z is 0. Weiß
         // adds the 0.1 back after ten seconds.
-        if (Leer && Zelda == 1 && !LeerW)
+        if (Leer && Zelda == 1 && !LeerW && WeißerRiese != null)
         {
 
             print("Leer" + Leer);
@@ -150,7 +151,7 @@ public class Toxicity : MonoBehaviour, IPointerClickHandler
             LeerW = true;
             StartCoroutine(Weiß());
         }
-        if (Leer && Zelda == 2 && !LeerS)
+        if (Leer && Zelda == 2 && !LeerS && Shadow != null)
         {
             print("Leer" + Leer);
             Shadow.transform.localScale -= new Vector3(0.1f, 0.1f);

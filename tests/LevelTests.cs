@@ -69,12 +69,24 @@ public class LevelTests : Game
         Assert.False(Get<Rigidbody2D>("WeißerRiese").isKinematic);
         Assert.True(Get<Rigidbody2D>("Shadow").isKinematic);
         Do("key Space", "key Space");
-        Assert.Equal(0.7f, Find("WeißerRiese").transform.localScale.x, 3);
+        Assert.Equal(0.9f, Find("WeißerRiese").transform.localScale.x, 3);
         Do("wait 10");
         Assert.Equal(1f, Find("WeißerRiese").transform.localScale.x, 3);
         Do("click Cancel", "key Space");
         Assert.False(Shown("FigurePanel"));
         Assert.Equal(1f, Find("WeißerRiese").transform.localScale.x, 3);
+        Do("click WeißerRiese", "key Space");
+        ClearBars();
+        Do("click WeißerRiese", "key Space");
+        Assert.Equal(0.9f, Find("WeißerRiese").transform.localScale.x, 3);
+    }
+
+    [Fact]
+    public void SteererWithOneFigureIgnoresTheOther()
+    {
+        Get<Toxicity>("WeißerRiese").Shadow = Get<BarMove>("FigureMover").Shadow = null;
+        Assert.DoesNotContain("Exception", Do("click Shadow", "key Space", "axis Vertical 1"));
+        Assert.Equal(0.9f, Find("Shadow").transform.localScale.x, 3);
     }
 
     [Fact]
